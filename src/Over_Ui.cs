@@ -8,12 +8,12 @@ public class Over_Ui : MonoBehaviour
     public Text hScore;
     public Text Score;
 
-    int appId;
+    int adType;
     int cur_score;
     // Use this for initialization
     void Start()
     {
-        appId = 0;
+        adType = 0;
         // Score of the run just finished; 0 if the key was never written.
         cur_score = PlayerPrefs.GetInt("fsk_score");
         Score.text = "Score: " + cur_score;
@@ -32,19 +32,19 @@ public class Over_Ui : MonoBehaviour
         if (cur_score >= 20)
         {
             // The int max is exclusive, so this yields 1 or 2.
-            appId = UnityEngine.Random.Range(1, 3);
-            if (appId == 1)
+            adType = UnityEngine.Random.Range(1, 3);
+            if (adType == 1)
             {
                 GetComponent<AdControl>().RequestInterstitial();
             }
-            else if (appId == 2)
+            else if (adType == 2)
             {
                 GetComponent<AdControl>().RequestRewardBasedVideo();
             }
         }
         else if(cur_score > 10)
         {
-            appId = 1;
+            adType = 1;
             GetComponent<AdControl>().RequestInterstitial();
         }
     }
@@ -54,12 +54,12 @@ public class Over_Ui : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             GetComponent<AdControl>().DestroyBanner();
-            // appId names the ad requested in Start; 0 shows nothing extra.
-            if (appId == 1)
+            // adType names the ad requested in Start; 0 shows nothing extra.
+            if (adType == 1)
             {
                 GetComponent<AdControl>().ShowInterstitial();
             }
-            else if (appId == 2)
+            else if (adType == 2)
             {
                 GetComponent<AdControl>().ShowRewardBasedVideo();
             }
@@ -70,11 +70,11 @@ public class Over_Ui : MonoBehaviour
     public void Play()
     {
         GetComponent<AdControl>().DestroyBanner();
-        if (appId == 1)
+        if (adType == 1)
         {
             GetComponent<AdControl>().ShowInterstitial();
         }
-        else if (appId == 2)
+        else if (adType == 2)
         {
             GetComponent<AdControl>().ShowRewardBasedVideo();
         }
