@@ -10,7 +10,7 @@ public class AdControl : MonoBehaviour
     public void DestroyBanner() { banner?.Destroy(); }
     public void RequestInterstitial() { interstitial = Request("interstitial"); }
     public void ShowInterstitial() { if (interstitial?.IsLoaded() == true) interstitial.Show(); }
-    public void DestroInterstitial() { interstitial?.Destroy(); }
+    public void DestroyInterstitial() { interstitial?.Destroy(); }
     public void RequestRewardBasedVideo() { rewardBasedVideo = Request("rewarded video"); }
     public void ShowRewardBasedVideo() { if (rewardBasedVideo?.IsLoaded() == true) rewardBasedVideo.Show(); }
 

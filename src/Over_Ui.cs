@@ -84,7 +84,7 @@ public class Over_Ui : MonoBehaviour
     public void Exit()
     {
         GetComponent<AdControl>().DestroyBanner();
-        GetComponent<AdControl>().DestroInterstitial();
+        GetComponent<AdControl>().DestroyInterstitial();
         Application.Quit();
     }
 }
